@@ -363,6 +363,7 @@ namespace DigitalTextBox
                             }
                         }
                     }
+                    AddImageFile(file, imgLists, smaller, largerImgLst);
                 
                     // i runs from 1 to file.Length, which equals Maximum, so Value stays in range.
                     // An empty folder skips the loop and leaves Maximum at 0.
@@ -457,6 +458,7 @@ namespace DigitalTextBox
                                 }
                             }
                         }
+                        AddImageFile(file, imgLists, smaller, largerImgLst);
 
                         progressBar1.Value = i;
                     }
@@ -508,6 +510,25 @@ namespace DigitalTextBox
 
                 }
             }
+        }
+
+        /// <summary>
+        /// An image file goes into imgLists by its full path and, where the ImageLists are handed on
+        /// and not the list only is wanted, its preview into both ImageLists under that path.
+        /// </summary>
+        private void AddImageFile(FileInfo imageFile, LinkedList<string> imgLists, ImageList smaller, ImageList largerImgLst)
+        {
+            Image image = null;
+            if (!IsImageFile(imageFile.FullName, out image)) return;
+            imgLists.AddLast(imageFile.FullName);
+            if (imageProp.X_IslaterDisplayImage || imageProp.X_OnlyShowList) return;
+            image = Image.FromFile(imageFile.FullName);
+            if (imageProp.X_NeedAdjustImageSize)
+            {
+                AdjustImage(ref image);
+            }
+            largerImgLst.Images.Add(imageFile.FullName, image);
+            smaller.Images.Add(imageFile.FullName, image);
         }
 
         /// <summary>
@@ -640,9 +661,9 @@ namespace DigitalTextBox
 
             {
                 // Clearing forces a fresh listing when a node is reselected, because
-                // ShowDirInfoByPath returns early once a node has children. The Local root is
-                // excluded, since its children are the fixed entries built in LoadDirInfo.
-                if ((treeView1.SelectedNode.Nodes.Count != 0) && (treeView1.SelectedNode.Text != localNodeName))
+                // ShowDirInfoByPath returns early once a node has children. The Local and Network
+                // roots are excluded, since their children are the fixed entries built in LoadDirInfo.
+                if ((treeView1.SelectedNode.Nodes.Count != 0) && (treeView1.SelectedNode.Text != localNodeName) && (treeView1.SelectedNode.Text != networkNodeName))
                 {
                     treeView1.SelectedNode.Nodes.Clear();
                 }
