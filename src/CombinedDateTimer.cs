@@ -12,10 +12,18 @@ namespace DigitalTextBox
         }
 
         /// <summary>
-        /// This event is declared but never raised by the code shown.
+        /// Raised with this control as sender whenever dateTimePicker1's value changes.
         /// </summary>
         [Description("Can't be deleted")]
         public event EventHandler ValueChanged = null;
+
+        private void dateTimePicker1_ValueChanged(object sender, EventArgs e)
+        {
+            if (ValueChanged != null)
+            {
+                ValueChanged(this, e);
+            }
+        }
 
         private string _labelText = String.Empty;
         [Browsable(true)]

@@ -63,6 +63,11 @@ namespace DigitalTextBox
             if (testData.Count == 0)
                 return;
             this.showData = testData;
+            // The next paint lays out the new data again.
+            cp.SortedX.Clear();
+            cp.SortedY.Clear();
+            HasStoredX = false;
+            HasStoredY = false;
             this.Refresh();
         }
 
@@ -152,9 +157,8 @@ namespace DigitalTextBox
                     Point endPoint = new Point(startPoint.X, startPoint.Y + MainRect.Height);
                     graphics.DrawLine(p, startPoint, endPoint);
 
-                    // X positions are recorded only on the first paint and keyed by index; with a
-                    // different entry count later, SortedX keeps the first set and Add on an
-                    // existing key throws.
+                    // X positions are recorded keyed by index on the first paint after PushData,
+                    // which clears them for the data it is given.
                     if(!HasStoredX)
                     cp.SortedX.Add(i, startPoint.X);
 
