@@ -61,7 +61,23 @@ namespace DigitalTextBox
         public override void Refresh()
         {
             base.Refresh();
-            LoadDirInfo();
+            if (!enabledChanging) LoadDirInfo();
+        }
+
+        // Mono refreshes every control of a form that a dialog enables or disables: that only repaints.
+        private bool enabledChanging;
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
         }
 
         public void CollpasseAll()

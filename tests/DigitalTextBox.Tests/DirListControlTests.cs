@@ -117,6 +117,25 @@ namespace DigitalTextBox.Tests
         }
 
         [Fact]
+        public void ALargeFolderAsksOnceAndADialogKeepsTheTree()
+        {
+            dir.imageProp.X_IslaterDisplayImage = false;
+            dir.imageProp.X_OnlyShowListMaxValue = 1;
+            TreeNode local = tree.Nodes[0];
+            var captions = new List<string>();
+            Answer(box =>
+            {
+                captions.Add(box.Text);
+                Find<Button>(box, b => b.Text == "Yes" || b.Text == "OK").PerformClick();
+            }, () => Enter(folder));
+            Assert.Equal(new[] { "Warning" }, captions);
+            AssertImagesHanded(false);
+            Assert.Empty(small.Images);
+            Assert.Empty(large.Images);
+            Assert.Same(local, tree.Nodes[0]);
+        }
+
+        [Fact]
         public void RefreshLeavesOutWhatTheSettingsTurnOff()
         {
             dir.imageProp.X_IsShowFile = false;

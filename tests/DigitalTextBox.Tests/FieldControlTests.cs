@@ -32,22 +32,7 @@ namespace DigitalTextBox.Tests
         /// </summary>
         static void PressButton(CombinedTextBoxWithButton box, Action<Form> answer)
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms)
-                {
-                    if (dialog.Text == "Open")
-                    {
-                        timer.Stop();
-                        answer(dialog);
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            Find<Button>(box, b => b.Text == "..").PerformClick();
-            timer.Dispose();
+            Answer(answer, () => Find<Button>(box, b => b.Text == "..").PerformClick());
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,6 +34,27 @@ namespace DigitalTextBox.Tests
             {
                 wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
             }
+        }
+
+        /// <summary>
+        /// Runs what opens dialogs and answers each form that opens meanwhile from a timer, as a user would.
+        /// </summary>
+        public static void Answer(Action<Form> answer, Action open)
+        {
+            List<Form> answered = Application.OpenForms.Cast<Form>().ToList();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !answered.Contains(f));
+                if (dialog != null)
+                {
+                    answered.Add(dialog);
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
         }
 
         public static T Find<T>(Control parent, Func<T, bool> match = null) where T : Control
