@@ -204,7 +204,7 @@ namespace DigitalTextBox
         /// <summary>
         /// 控件的最大数值
         /// </summary>
-        [DefaultValue(0D)]
+        [DefaultValue(double.MaxValue)]
         [ReadOnly(false)]
         [Browsable(true)]
         [Category("Velvatra_Custom")]
@@ -227,7 +227,7 @@ namespace DigitalTextBox
         [Category("Velvatra_Custom")]
         [DisplayName("Control Min Value")]
         [ReadOnly(false)]
-        [DefaultValue(0D)]
+        [DefaultValue(double.MinValue)]
         public double X_MinValue
         {
             get { return _minValue; }

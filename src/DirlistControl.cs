@@ -231,9 +231,8 @@ namespace DigitalTextBox
                     try
                     {
                         ShowDirInfoByPath(subNode);
-                        // Drives get icon 2 again after listing. Only ImageIndex is changed here,
-                        // and SelectedImageIndex is left as it was.
-                        subNode.ImageIndex = 2;
+                        // A drive keeps the icon that GetDiskInfo gave its type.
+                        subNode.ImageIndex = subNode.SelectedImageIndex;
                     }
                     catch (System.Exception ex)
                     {
@@ -624,6 +623,8 @@ namespace DigitalTextBox
             Rectangle source = new Rectangle(new Point((imageProp.X_ImagePreviewWidth - width) / 2, (imageProp.X_ImagePreviewHeight - height) / 2), new Size(width, height));
             //将一副新的图片画到指定大小，并且等比例放缩的矩形区域
             gc.DrawImage(targetImage, source);
+            gc.Dispose();
+            targetImage.Dispose();
             targetImage = image;
         }
 

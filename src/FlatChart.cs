@@ -40,7 +40,7 @@ namespace DigitalTextBox
         public ControlProperties X_Properties
         {
             get { return cp; }
-            set { cp = value; }
+            set { cp = value; LayOutPlotArea(); }
         }
         private IContainer components = null;
         private ControlProperties cp = new ControlProperties();
@@ -63,21 +63,34 @@ namespace DigitalTextBox
             if (testData.Count == 0)
                 return;
             this.showData = testData;
-            // The next paint lays out the new data again.
+            LayOutPlotArea();
+            this.Refresh();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            LayOutPlotArea();
+        }
+
+        // The plot area follows the control's size and settings, and the next paint lays the data out in it again.
+        private void LayOutPlotArea()
+        {
+            MainRect = new Rectangle(ClientRectangle.X + cp.HSpace, ClientRectangle.Y + cp.VSpace,
+                                     ClientRectangle.Width - cp.HSpace * 2, ClientRectangle.Height - cp.VSpace * 2);
             cp.SortedX.Clear();
             cp.SortedY.Clear();
             HasStoredX = false;
             HasStoredY = false;
-            this.Refresh();
+            this.Invalidate();
         }
 
         //测试标志
         void Init()
         {
             this.DoubleBuffered = true;
-            // The plot area is computed once here from the client size at construction; later
-            // resizing does not move it, so it stays 531-100 by 354-100 = 431 by 254 unless
-            // recomputed.
+            // The plot area starts from the client size at construction, 531-100 by 354-100 = 431
+            // by 254; LayOutPlotArea computes it again on each new size or settings object.
             MainRect = new Rectangle(new Point(ClientRectangle.Location.X + cp.HSpace, ClientRectangle.Location.Y + cp.VSpace),
                                           new Size(ClientRectangle.Width - cp.HSpace * 2,
                                                    ClientRectangle.Height - cp.VSpace * 2));
@@ -149,6 +162,7 @@ namespace DigitalTextBox
             float vStepWidth = MainRect.Width / (showData.Count + 1);
             using (Brush b = new SolidBrush(cp.GridTextColor))
             using (Pen p = new Pen(cp.BgGridLineColor))
+            using (Font f = new Font("Arial", 9))
             {
                 for (int i = 0; i < showData.Count; i++)
                 {
@@ -166,7 +180,7 @@ namespace DigitalTextBox
                     // Labels show month/day only, so entries from different years with the same
                     // day look the same.
                     string date = showData.Keys[i].Month + "/" + showData.Keys[i].Day;
-                    graphics.DrawString(date, new Font("Arial", 9), b,new Point(endPoint.X -10 ,endPoint.Y + 10) );
+                    graphics.DrawString(date, f, b,new Point(endPoint.X -10 ,endPoint.Y + 10) );
                 }
                 HasStoredX = true;
             }
@@ -184,32 +198,34 @@ namespace DigitalTextBox
             // orderData[0] is the smallest value after sorting, so the smallest value maps to
             // BasePointScale of the plot height: 254 * 0.4 / 4.1 is about 24.8 px per unit.
             orderData = GetOrderedData(showData);
+            // A smallest value of zero or below gives no scale, so all values are lifted until the
+            // smallest equals the data's range, or 1 when all are equal.
+            double lift = orderData[0] > 0 ? 0 : Math.Max(orderData[orderData.Count - 1] - orderData[0], 1) - orderData[0];
             //根据排序表画出基点值，剩下的换算
-             double BaseHeightPerScale = MainRect.Height * cp.BasePointScale / orderData[0];
+             double BaseHeightPerScale = MainRect.Height * cp.BasePointScale / (orderData[0] + lift);
 
              Point lastPoint = Point.Empty;
-             Point nextPoint = Point.Empty;
+             // A single entry's label stands at its own point, as the loop below never runs.
+             Point nextPoint = new Point(cp.SortedX.Values[0], MainRect.Bottom - (int)((showData.Values[0] + lift) * BaseHeightPerScale));
             using (Brush b = new SolidBrush(cp.DataTextForeColor))
             using(Pen p = new Pen(cp.DataLineForeColor))
+            using (Font f = new Font("Arial", 9))
             {
                 // Each pass draws the segment from entry i to i + 1 and labels entry i; the last
                 // label is drawn after the loop.
                 for (int i = 0; i < showData.Count - 1; i++)
                 {
-                    // Y is measured from MainRect.Height without adding the top margin, so points
-                    // are not offset by VSpace the way the grid is.
-                    lastPoint = new Point(cp.SortedX.Values[i], MainRect.Height - (int)(showData.Values[i] * BaseHeightPerScale));
+                    // Y is measured up from the bottom of the plot area, where the grid is.
+                    lastPoint = new Point(cp.SortedX.Values[i], MainRect.Bottom - (int)((showData.Values[i] + lift) * BaseHeightPerScale));
                     if (!HasStoredY)
                         cp.SortedY.Add(i, lastPoint.Y);
                     // Relies on SortedX holding an X for every index, which DrawVGrid fills
                     // earlier in the same paint.
-                    nextPoint = new Point(cp.SortedX.Values[i+1], MainRect.Height - (int)(showData.Values[i + 1] * BaseHeightPerScale));
+                    nextPoint = new Point(cp.SortedX.Values[i+1], MainRect.Bottom - (int)((showData.Values[i + 1] + lift) * BaseHeightPerScale));
                     graphics.DrawLine(p, lastPoint, nextPoint);
-                    graphics.DrawString(showData.Values[i].ToString(), new Font("Arial", 9),b,new Point(lastPoint.X - cp.OffsetTextOfDataX,lastPoint.Y + cp.OffsetTextOfDataY));
+                    graphics.DrawString(showData.Values[i].ToString(), f,b,new Point(lastPoint.X - cp.OffsetTextOfDataX,lastPoint.Y + cp.OffsetTextOfDataY));
                 }
-                // With a single entry the loop never runs, so nextPoint stays Point.Empty and the
-                // label is drawn near the origin.
-                graphics.DrawString(showData.Values[showData.Count - 1].ToString(), new Font("Arial", 9), b, new Point(nextPoint.X - cp.OffsetTextOfDataX,nextPoint.Y + cp.OffsetTextOfDataY));
+                graphics.DrawString(showData.Values[showData.Count - 1].ToString(), f, b, new Point(nextPoint.X - cp.OffsetTextOfDataX,nextPoint.Y + cp.OffsetTextOfDataY));
                 HasStoredY = true;
             }
             
@@ -230,7 +246,10 @@ namespace DigitalTextBox
 
         private void DrawBG(Graphics graphics)
         {
-            graphics.FillRectangle(new SolidBrush(cp.OuterBorderBgColor), MainRect);
+            using (Brush b = new SolidBrush(cp.OuterBorderBgColor))
+            {
+                graphics.FillRectangle(b, MainRect);
+            }
         }
     }
 

@@ -59,6 +59,27 @@ namespace DigitalTextBox.Tests
                 chart.PushData(null);
                 chart.PushData(new SortedList<DateTime, double>());
                 Assert.Equal(charted, Picture(chart));
+
+                var belowZero = new SortedList<DateTime, double>();
+                foreach (double value in new[] { 3, 0, -2, 1 })
+                {
+                    belowZero[new DateTime(2026, 2, 1).AddDays(belowZero.Count)] = value;
+                }
+                chart.PushData(belowZero);
+                Assert.Null(failed);
+                Assert.All(cp.SortedY.Values, y => Assert.InRange(y, cp.VSpace, chart.Height - cp.VSpace));
+
+                // New settings and a new size lay the chart out again, and the plot area fills the control.
+                chart.X_Properties = cp = new ControlProperties();
+                chart.Refresh();
+                Assert.Null(failed);
+                Assert.Equal(belowZero.Count, cp.SortedX.Count);
+                chart.Size = new Size(800, 500);
+                using (var bitmap = new Bitmap(chart.Width, chart.Height))
+                {
+                    chart.DrawToBitmap(bitmap, new Rectangle(Point.Empty, chart.Size));
+                    Assert.Equal(cp.OuterBorderBgColor.ToArgb(), bitmap.GetPixel(chart.Width - cp.HSpace - 3, chart.Height - cp.VSpace - 3).ToArgb());
+                }
             }
             finally
             {
