@@ -337,12 +337,12 @@ namespace DigitalTextBox
         {
             if (imageProp.X_IsShowFile)
             {
-                // x and file are fields, and the later loops read this.file through them. Another
-                // listing that runs in between replaces them.
-                x = new DirectoryInfo(parentNode.Name); //仍然需要调用一次,得到一个实际的结果.不能在event里面传递参数,时机问题...
-                file = x.GetFiles();
+                // dirInfo and files are fields, and the later loops read this.files through them.
+                // Another listing that runs in between replaces them.
+                dirInfo = new DirectoryInfo(parentNode.Name); //仍然需要调用一次,得到一个实际的结果.不能在event里面传递参数,时机问题...
+                files = dirInfo.GetFiles();
                 progressBar1.Visible = true;
-                progressBar1.Maximum = file.Length;
+                progressBar1.Maximum = files.Length;
                 progressBar1.Minimum = 0;
                 ImageList largerImgLst = new ImageList();
                 largerImgLst.ColorDepth = ColorDepth.Depth24Bit;
@@ -353,7 +353,7 @@ namespace DigitalTextBox
                 smaller.ImageSize = new Size(imageProp.X_ImagePreviewSmallWidth, imageProp.X_ImagePreviewSmallHeight);
                 LinkedList<string> imgLists = new LinkedList<string>();
                 int i = 0;
-                foreach (FileInfo file in file)
+                foreach (FileInfo file in files)
                 {
                     i++;
                     TreeNode node = new TreeNode(file.Name);
@@ -367,7 +367,7 @@ namespace DigitalTextBox
                     // opens, so it is asked at most once until treeView1_AfterSelect clears the
                     // flag. For example, with a limit of 200, a folder of 201 files prompts once
                     // and a folder of 200 never prompts.
-                    if (this.file.Length > imageProp.X_OnlyShowListMaxValue)
+                    if (this.files.Length > imageProp.X_OnlyShowListMaxValue)
                     {
                         if (!(imageProp.X_OnlyShowList || imageProp.X_AnsweredForPerfromance))
                         {
@@ -380,7 +380,7 @@ namespace DigitalTextBox
                     }
                     AddImageFile(file, imgLists, smaller, largerImgLst);
                 
-                    // i runs from 1 to file.Length, which equals Maximum, so Value stays in range.
+                    // i runs from 1 to files.Length, which equals Maximum, so Value stays in range.
                     // An empty folder skips the loop and leaves Maximum at 0.
                     progressBar1.Value = i;
                 }
@@ -445,10 +445,10 @@ namespace DigitalTextBox
                 }
                 else
                 {
-                    x = new DirectoryInfo(path); //仍然需要调用一次,得到一个实际的结果.不能在event里面传递参数,时机问题...
-                    file = x.GetFiles();
+                    dirInfo = new DirectoryInfo(path); //仍然需要调用一次,得到一个实际的结果.不能在event里面传递参数,时机问题...
+                    files = dirInfo.GetFiles();
                     progressBar1.Visible = true;
-                    progressBar1.Maximum = file.Length;
+                    progressBar1.Maximum = files.Length;
                     progressBar1.Minimum = 0;
                     ImageList largerImgLst = new ImageList();
                     largerImgLst.ColorDepth = ColorDepth.Depth24Bit;
@@ -458,11 +458,11 @@ namespace DigitalTextBox
                     smaller.ImageSize = new Size(imageProp.X_ImagePreviewSmallWidth, imageProp.X_ImagePreviewSmallHeight);
                     LinkedList<string> imgLists = new LinkedList<string>();
                     int i = 0;
-                    foreach (FileInfo file in file)
+                    foreach (FileInfo file in files)
                     {
                         i++;
            
-                        if (this.file.Length > imageProp.X_OnlyShowListMaxValue)
+                        if (this.files.Length > imageProp.X_OnlyShowListMaxValue)
                         {
                             if (!(imageProp.X_OnlyShowList || imageProp.X_AnsweredForPerfromance))
                             {
@@ -583,9 +583,9 @@ namespace DigitalTextBox
         }
         private string selectItem;
 
-        private System.IO.FileInfo[] file;
+        private System.IO.FileInfo[] files;
         private int i;
-        private System.IO.DirectoryInfo x;
+        private System.IO.DirectoryInfo dirInfo;
         private void ShowImageObjectDirectlyBySelectedKey()
         {
             try
