@@ -145,7 +145,7 @@ namespace DigitalTextBox
             return ret;
         }
 
-        private void ShwoRemoteDir(string remotePath)
+        private void ShowRemoteDir(string remotePath)
         {
             // Anything shorter than "\\x" cannot hold a server name.
             if (remotePath.Length < 3) return;
@@ -177,9 +177,8 @@ namespace DigitalTextBox
                 treeView1.Nodes.Add(networkParentNode);
                 networkParentNode.Name = networkNodeName;
 
-                string testNetworkMachine = TestNetworkNode;
-                networkParentNode.Nodes.Add(testNetworkMachine, TestNetworkNode, 8, 8);
-                TreeNode networkNode = networkParentNode.Nodes[testNetworkMachine];
+                networkParentNode.Nodes.Add(TestNetworkNode, TestNetworkNode, 8, 8);
+                TreeNode networkNode = networkParentNode.Nodes[TestNetworkNode];
                 ShowDirInfoByPath(networkNode);
             }
 
@@ -638,18 +637,16 @@ namespace DigitalTextBox
         {
             width = 0;
             height = 0;
-            int width1 = targetImage.Width;
-            int heigth1 = targetImage.Height;
 
             //fix image.
-            if (width1 > heigth1)
+            if (targetImage.Width > targetImage.Height)
             {
-                height = heigth1 * imageProp.X_ImagePreviewWidth / width1;
+                height = targetImage.Height * imageProp.X_ImagePreviewWidth / targetImage.Width;
                 width = imageProp.X_ImagePreviewWidth;
             }
             else
             {
-                width = width1 * imageProp.X_ImagePreviewHeight / heigth1;
+                width = targetImage.Width * imageProp.X_ImagePreviewHeight / targetImage.Height;
                 height = imageProp.X_ImagePreviewHeight;
             }
         }
@@ -693,8 +690,7 @@ namespace DigitalTextBox
 
         private bool IsDirectory(string para)
         {
-            System.IO.DirectoryInfo DirectoryInfo = new DirectoryInfo(para);
-            return DirectoryInfo.Exists;
+            return new DirectoryInfo(para).Exists;
 
         }
         /// <summary>
@@ -709,7 +705,7 @@ namespace DigitalTextBox
             {
                 using(image = Image.FromFile(filename))
                 {
-                    return image != null ? true : false;
+                    return image != null;
                 }
             }
             catch (OutOfMemoryException)
