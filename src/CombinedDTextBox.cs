@@ -257,7 +257,7 @@ namespace DigitalTextBox
                 {
                     if (!string.IsNullOrEmpty(this.dTextBox1.Text))
                     {
-                        _textBoxValue = Convert.ToDouble(this.dTextBox1.Text.ToString());
+                        _textBoxValue = Convert.ToDouble(this.dTextBox1.Text);
                         return _textBoxValue;
                     }
                     else
@@ -282,7 +282,7 @@ namespace DigitalTextBox
                         // This logs the old stored value before it is overwritten, not the
                         // incoming one.
                         Debug.WriteLine(string.Format("D text Control value is {0}", this._textBoxValue));
-                        _textBoxValue = Convert.ToDouble(value);
+                        _textBoxValue = value;
                     }
                     else if (value >= X_MaxValue)
                     {
